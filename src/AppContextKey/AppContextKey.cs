@@ -1,0 +1,9 @@
+namespace AppContextKey
+{
+    /// <summary>
+    /// Key type that gives this application its own AppContextCommonGeneric Default.
+    /// </summary>
+    internal class AppContextKey
+    {
+    }
+}
