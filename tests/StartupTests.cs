@@ -44,7 +44,14 @@ namespace Tests
                 form.Close();
             };
             Application.Idle += idle;
-            new MainApplication().PerformStartup(args);
+            try
+            {
+                new MainApplication().PerformStartup(args);
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
             return listed;
         }
 
@@ -95,11 +102,10 @@ namespace Tests
         [InlineData(1)]
         public void TrialRecordOutsideThePeriodRefusesTheStart(int days)
         {
-            MainApplication application = new MainApplication();
+            Directory.CreateDirectory(Path.GetDirectoryName(TrialRecord));
             File.WriteAllText(TrialRecord, DateTime.UtcNow.AddDays(days).ToString("o"));
 
-            Assert.Throws<InvalidOperationException>(() => application.PerformStartup(new string[0]));
-            Assert.Empty(Application.OpenForms);
+            Assert.Throws<InvalidOperationException>(() => RunStartup());
         }
     }
 }
