@@ -22,24 +22,24 @@ namespace Launcher
             }
             catch (Exception ex)
             {
-                string critiacalErrorString;
+                string criticalErrorString;
                 string criticalErrorTitle;
                 // Building the localized message can itself throw, for example if resources fail
                 // to load; the fallback below uses only StringTable.
                 try
                 {
-                    GenerateCriticalErrorStrings(ex, out critiacalErrorString, out criticalErrorTitle);
+                    GenerateCriticalErrorStrings(ex, out criticalErrorString, out criticalErrorTitle);
                 }
                 catch (Exception ex2)
                 {
                     // The fallback message holds both the original and the secondary error
                     // message, joined by the separator string.
-                    critiacalErrorString = StringTable.ErrorFormat();
-                    critiacalErrorString = string.Format(critiacalErrorString, ex.Message + StringTable.ErrorSeparator() + ex2.Message);
+                    criticalErrorString = StringTable.ErrorFormat();
+                    criticalErrorString = string.Format(criticalErrorString, ex.Message + StringTable.ErrorSeparator() + ex2.Message);
                     criticalErrorTitle = StringTable.ErrorCaption();
                 }
 
-                MessageBox.Show(critiacalErrorString, criticalErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(criticalErrorString, criticalErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
