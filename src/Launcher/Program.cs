@@ -34,8 +34,7 @@ namespace Launcher
                 {
                     // The fallback message holds both the original and the secondary error
                     // message, joined by the separator string.
-                    criticalErrorString = StringTable.ErrorFormat();
-                    criticalErrorString = string.Format(criticalErrorString, ex.Message + StringTable.ErrorSeparator() + ex2.Message);
+                    criticalErrorString = string.Format(StringTable.ErrorFormat(), ex.Message + StringTable.ErrorSeparator() + ex2.Message);
                     criticalErrorTitle = StringTable.ErrorCaption();
                 }
 
@@ -45,8 +44,7 @@ namespace Launcher
 
         private static void RunApplication(string[] args)
         {
-            MainApplication startupHelper = new MainApplication();
-            startupHelper.PerformStartup(args);
+            new MainApplication().PerformStartup(args);
         }
 
         /// <summary>
