@@ -80,7 +80,7 @@ namespace Tests
             Trace.WriteLine("traced line");
 
             Assert.False(((SettingsStore.SettingsStore)AppContextCommonGeneric<AppContextKey.AppContextKey>.Default).HandleUnhandledExceptions);
-            string log = Path.Combine(dataHome, StringTable.GetSettingsName(), StringTable.GetSeparatorText(), StringTable.GetPrefixText());
+            string log = Path.Combine(dataHome, StringTable.GetSettingsName(), StringTable.GetLogFolderName(), StringTable.GetLogFileName());
             using (StreamReader reader = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
                 Assert.Contains("traced line", reader.ReadToEnd());
         }

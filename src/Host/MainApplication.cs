@@ -12,9 +12,9 @@ namespace Host
             // are set on a context that already exists.
             Initialize(false);
             SettingsStore.SettingsStore.AppBinBaseDir = Strings.StringTable.GetSettingsName();
-            SettingsStore.SettingsStore.AppExeFile = Strings.StringTable.GetSettingsSuffix();
-            SettingsStore.SettingsStore.SetLogFile(Strings.StringTable.GetSeparatorText(), Strings.StringTable.GetPrefixText(), false);
-            SettingsStore.SettingsStore.CheckStartupDisplayInterval(Strings.StringTable.GetTitleText());
+            SettingsStore.SettingsStore.AppExeFile = Strings.StringTable.GetAppExeFileName();
+            SettingsStore.SettingsStore.SetLogFile(Strings.StringTable.GetLogFolderName(), Strings.StringTable.GetLogFileName(), false);
+            SettingsStore.SettingsStore.CheckStartupDisplayInterval(Strings.StringTable.GetVersionText());
 
             ((SettingsStore.SettingsStore)AppContextCommonGeneric<AppContextKey.AppContextKey>.Default).HandleUnhandledExceptions = false;
             // Installing an update found at startup requires restarting the process rather than

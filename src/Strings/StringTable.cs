@@ -45,22 +45,22 @@ namespace Strings
             return cache[3] ?? Decode(3, 93, 18);
         }
 
-        public static string GetSettingsSuffix()
+        public static string GetAppExeFileName()
         {
             return cache[4] ?? Decode(4, 111, 1);
         }
 
-        public static string GetSeparatorText()
+        public static string GetLogFolderName()
         {
             return cache[5] ?? Decode(5, 112, 2);
         }
 
-        public static string GetPrefixText()
+        public static string GetLogFileName()
         {
             return cache[6] ?? Decode(6, 114, 13);
         }
 
-        public static string GetTitleText()
+        public static string GetVersionText()
         {
             return cache[7] ?? Decode(7, 127, 7);
         }
